@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace SlideSeqReader
+{
+    public static class CalChecked
+    {
+        /// <summary>The number of cell types that are shown.</summary>
+        public static int countChecked(Dictionary<string, bool> display_array)
+        {
+            int num = 0;
+            foreach (bool shown in display_array.Values)
+            {
+                if (shown)
+                    ++num;
+            }
+            return num;
+        }
+    }
+}
