@@ -237,8 +237,8 @@ namespace SlideSeqReader
             while (s1 != null)
             {
                 string[] strArray = s1.Split(new char[1] { ',' });
-                int int32_1 = (int)float.Parse(strArray[1]);
-                int int32_2 = (int)float.Parse(strArray[2]);
+                int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
+                int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
                 if (int32_1 > num)
                     num = int32_1;
                 if (int32_2 > num)
@@ -263,8 +263,8 @@ namespace SlideSeqReader
             while (s2 != null)
             {
                 string[] strArray = s2.Split(new char[1] { ',' });
-                int int32_1 = (int)float.Parse(strArray[1]);
-                int int32_2 = (int)float.Parse(strArray[2]);
+                int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
+                int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
                 // Column 3 is the cell type. It must be a key in both display_array and
                 // color_array, or the lookup throws.
                 string key = strArray[3];

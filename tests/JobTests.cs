@@ -2,6 +2,7 @@ using Cyotek.Windows.Forms;
 using SlideSeqReader;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,18 +78,29 @@ public class JobTests
 
     private const string ThreeTypes = "1,10,10,A\n2,20.7,30,B\n3,250,240,C\n";
 
-    [Fact]
-    public void OpensTheCsvWithEachCellInItsTypesColour()
+    [Theory]
+    [InlineData("")]
+    [InlineData("de-DE")]
+    public void OpensTheCsvWithEachCellInItsTypesColour(string culture)
     {
-        RunProgram(ThreeTypes, form =>
+        CultureInfo before = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo(culture);
+        try
         {
-            Bitmap image = (Bitmap)Field<ImageBox>(form, "ImgOriginal").Image;
-            Assert.Equal(new Size(350, 350), image.Size);
-            Assert.Equal(Color.Red.ToArgb(), image.GetPixel(12, 12).ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(20, 30).ToArgb());
-            Assert.Equal(Color.Green.ToArgb(), image.GetPixel(252, 242).ToArgb());
-            Assert.Equal(0, image.GetPixel(23, 33).A);
-        });
+            RunProgram(ThreeTypes, form =>
+            {
+                Bitmap image = (Bitmap)Field<ImageBox>(form, "ImgOriginal").Image;
+                Assert.Equal(new Size(350, 350), image.Size);
+                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(12, 12).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(20, 30).ToArgb());
+                Assert.Equal(Color.Green.ToArgb(), image.GetPixel(252, 242).ToArgb());
+                Assert.Equal(0, image.GetPixel(23, 33).A);
+            });
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = before;
+        }
     }
 
     [Fact]
