@@ -139,15 +139,17 @@ namespace SlideSeqReader
 
         private void btnSelectCellType_Click(object sender, EventArgs e)
         {
-            SelectCellTypesForTwoSections cellTypesForTwoSections = new SelectCellTypesForTwoSections(this.dotsize, this.color_array, this.display_array);
-            if (cellTypesForTwoSections.ShowDialog() != DialogResult.OK)
-                return;
-            // GenerateImage clears both crops and disables Run, so both sections must be marked
-            // again after any change here.
-            this.dotsize = cellTypesForTwoSections.dotsize;
-            this.color_array = cellTypesForTwoSections.color_array;
-            this.display_array = cellTypesForTwoSections.display_array;
-            this.GenerateImage();
+            using (SelectCellTypesForTwoSections cellTypesForTwoSections = new SelectCellTypesForTwoSections(this.dotsize, this.color_array, this.display_array))
+            {
+                if (cellTypesForTwoSections.ShowDialog() != DialogResult.OK)
+                    return;
+                // GenerateImage clears both crops and disables Run, so both sections must be marked
+                // again after any change here.
+                this.dotsize = cellTypesForTwoSections.dotsize;
+                this.color_array = cellTypesForTwoSections.color_array;
+                this.display_array = cellTypesForTwoSections.display_array;
+                this.GenerateImage();
+            }
         }
 
         private void btnBigRun_Click(object sender, EventArgs e) => this.StartAnalysis();
@@ -183,43 +185,44 @@ namespace SlideSeqReader
             // second share one folder.
             string s = now.ToString("MMddyyyy-HHmmss", (IFormatProvider)CultureInfo.InvariantCulture);
             string str4 = "";
-            // Each shown cell type becomes its own trailing argument, unquoted and in dictionary
-            // order, so a key with a space splits into several arguments.
+            // Each shown cell type becomes its own trailing argument, quoted and in dictionary order.
             foreach (KeyValuePair<string, bool> displayArray in this.display_array)
             {
                 if (displayArray.Value)
-                    str4 = str4 + " " + displayArray.Key;
+                    str4 = str4 + " \"" + displayArray.Key + "\"";
             }
             try
             {
                 string path = str1 + s;
                 if (!System.IO.Directory.Exists(path))
                     System.IO.Directory.CreateDirectory(path);
-                Process process = new Process();
-                ProcessStartInfo processStartInfo = new ProcessStartInfo();
-                processStartInfo.FileName = str2;
-                processStartInfo.WorkingDirectory = currentDirectory;
-                // Argument order read by the script: script path, working folder, CSV path, run
-                // id, then x1 y1 x2 y2 for section 1 and then section 2, then the cell types.
-                string str5 = "\"" + str3 + "point.twosection.interface.R\" \"" + currentDirectory + "\" \"" + this.filename + "\" " + s + " " + this.g1_x1.ToString() + " " + this.g1_y1.ToString() + " " + this.g1_x2.ToString() + " " + this.g1_y2.ToString() + " " + this.g2_x1.ToString() + " " + this.g2_y1.ToString() + " " + this.g2_x2.ToString() + " " + this.g2_y2.ToString() + str4;
-                processStartInfo.Arguments = str5;
-                process.StartInfo = processStartInfo;
-                process.Start();
-                // Blocks the UI thread until Rscript exits.
-                process.WaitForExit();
-                // A run counts as successful only if the script left at least one CSV in the run
-                // folder.
-                if (System.IO.Directory.GetFiles(path, "*.csv").Length != 0)
+                using (Process process = new Process())
                 {
-                    string text = "Now you may view the results";
-                    string caption = "Success: your job has completed";
-                    MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    if (MessageBox.Show(text, caption, buttons) != DialogResult.OK)
-                        return;
-                    new TwoSectionResults(this.group1image, this.group2image, s).Show();
+                    ProcessStartInfo processStartInfo = new ProcessStartInfo();
+                    processStartInfo.FileName = str2;
+                    processStartInfo.WorkingDirectory = currentDirectory;
+                    // Argument order read by the script: script path, working folder, CSV path, run
+                    // id, then x1 y1 x2 y2 for section 1 and then section 2, then the cell types.
+                    string str5 = "\"" + str3 + "point.twosection.interface.R\" \"" + currentDirectory + "\" \"" + this.filename + "\" " + s + " " + this.g1_x1.ToString() + " " + this.g1_y1.ToString() + " " + this.g1_x2.ToString() + " " + this.g1_y2.ToString() + " " + this.g2_x1.ToString() + " " + this.g2_y1.ToString() + " " + this.g2_x2.ToString() + " " + this.g2_y2.ToString() + str4;
+                    processStartInfo.Arguments = str5;
+                    process.StartInfo = processStartInfo;
+                    process.Start();
+                    // Blocks the UI thread until Rscript exits.
+                    process.WaitForExit();
+                    // A run counts as successful only if the script left at least one CSV in the run
+                    // folder.
+                    if (System.IO.Directory.GetFiles(path, "*.csv").Length != 0)
+                    {
+                        string text = "Now you may view the results";
+                        string caption = "Success: your job has completed";
+                        MessageBoxButtons buttons = MessageBoxButtons.OK;
+                        if (MessageBox.Show(text, caption, buttons) != DialogResult.OK)
+                            return;
+                        new TwoSectionResults(this.group1image, this.group2image, s).Show();
+                    }
+                    else
+                        MessageBox.Show("No result generated, please check your file and re-run the tool", "Job Failed!");
                 }
-                else
-                    MessageBox.Show("No result generated, please check your file and re-run the tool", "Job Failed!");
             }
             catch
             {
@@ -230,22 +233,24 @@ namespace SlideSeqReader
         private void ImageVisualize(string filename)
         {
             int num = 0;
-            StreamReader streamReader = new StreamReader(filename);
-            // The first line is a header. Columns 1 and 2 are x and y; fractions are truncated.
-            string str = streamReader.ReadLine();
-            string s1 = streamReader.ReadLine();
-            while (s1 != null)
+            using (StreamReader streamReader = new StreamReader(filename))
             {
-                string[] strArray = s1.Split(new char[1] { ',' });
-                int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
-                int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
-                if (int32_1 > num)
-                    num = int32_1;
-                if (int32_2 > num)
-                    num = int32_2;
-                s1 = streamReader.ReadLine();
+                // The first line is a header. Columns 1 and 2 are x and y; fractions are truncated.
+                string str = streamReader.ReadLine();
+                string s1 = streamReader.ReadLine();
+                while (s1 != null)
+                {
+                    string[] strArray = s1.Split(new char[1] { ',' });
+                    int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
+                    int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
+                    if (int32_1 > num)
+                        num = int32_1;
+                    if (int32_2 > num)
+                        num = int32_2;
+                    s1 = streamReader.ReadLine();
+                }
+                streamReader.Close();
             }
-            streamReader.Close();
             // The bitmap is square with its side at the larger of max x and max y plus 100, which
             // leaves room for dots drawn right and down of a point. For example, if the largest
             // value is 5230.7, the side is 5330.
@@ -255,33 +260,36 @@ namespace SlideSeqReader
 
         private void GenerateImage()
         {
+            this.ImgOriginal.Image?.Dispose();
             this.ImgOriginal.Image = (Image)null;
             Bitmap bitmap = new Bitmap(this.imagesize, this.imagesize);
-            StreamReader streamReader = new StreamReader(this.filename);
-            string s1 = streamReader.ReadLine();
-            string s2 = streamReader.ReadLine();
-            while (s2 != null)
+            using (StreamReader streamReader = new StreamReader(this.filename))
             {
-                string[] strArray = s2.Split(new char[1] { ',' });
-                int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
-                int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
-                // Column 3 is the cell type. It must be a key in both display_array and
-                // color_array, or the lookup throws.
-                string key = strArray[3];
-                if (this.display_array[key])
+                string s1 = streamReader.ReadLine();
+                string s2 = streamReader.ReadLine();
+                while (s2 != null)
                 {
-                    // Each dot is a (dotsize+1) by (dotsize+1) square with its top-left corner at
-                    // the point; dotsize 2 gives 3 by 3 pixels. SetPixel throws if the square
-                    // passes the bitmap edge.
-                    for (int int32_3 = 0; int32_3 <= this.dotsize; ++int32_3)
+                    string[] strArray = s2.Split(new char[1] { ',' });
+                    int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
+                    int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
+                    // Column 3 is the cell type. It must be a key in both display_array and
+                    // color_array, or the lookup throws.
+                    string key = strArray[3];
+                    if (this.display_array[key])
                     {
-                        for (int int32_4 = 0; int32_4 <= this.dotsize; ++int32_4)
-                            bitmap.SetPixel(int32_1 + int32_3, int32_2 + int32_4, this.color_array[key]);
+                        // Each dot is a (dotsize+1) by (dotsize+1) square with its top-left corner at
+                        // the point; dotsize 2 gives 3 by 3 pixels. SetPixel throws if the square
+                        // passes the bitmap edge.
+                        for (int int32_3 = 0; int32_3 <= this.dotsize; ++int32_3)
+                        {
+                            for (int int32_4 = 0; int32_4 <= this.dotsize; ++int32_4)
+                                bitmap.SetPixel(int32_1 + int32_3, int32_2 + int32_4, this.color_array[key]);
+                        }
                     }
+                    s2 = streamReader.ReadLine();
                 }
-                s2 = streamReader.ReadLine();
+                streamReader.Close();
             }
-            streamReader.Close();
             this.ImgOriginal.Image = (Image)bitmap;
             // Switches from the Rectangle mode set in InitializeComponent to Zoom, which
             // ImgOriginal_Selected relies on.
