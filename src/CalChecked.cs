@@ -7,13 +7,13 @@ namespace SlideSeqReader
         /// <summary>The number of cell types that are shown.</summary>
         public static int countChecked(Dictionary<string, bool> display_array)
         {
-            int num = 0;
+            int count = 0;
             foreach (bool shown in display_array.Values)
             {
                 if (shown)
-                    ++num;
+                    ++count;
             }
-            return num;
+            return count;
         }
     }
 }

@@ -16,14 +16,14 @@ namespace SlideSeqReader
         private Cyotek.Windows.Forms.ImageBox ImgGroup2;
         private DataGridView dgvSummary;
 
-        public TwoSectionResults(Bitmap group1image, Bitmap group2image, string s)
+        public TwoSectionResults(Bitmap group1image, Bitmap group2image, string runId)
         {
             this.InitializeComponent();
             this.ImgGroup1.Image = (Image)group1image;
             this.ImgGroup2.Image = (Image)group2image;
             // summary.csv is where StartAnalysis told the script to write it: a header, then one
             // row per section.
-            string[] lines = File.ReadAllLines(System.IO.Directory.GetCurrentDirectory() + "\\results\\" + s + "\\summary.csv");
+            string[] lines = File.ReadAllLines(System.IO.Directory.GetCurrentDirectory() + "\\results\\" + runId + "\\summary.csv");
             foreach (string column in lines[0].Split(','))
                 this.dgvSummary.Columns.Add(column, column.Trim('"'));
             for (int i = 1; i < lines.Length; ++i)

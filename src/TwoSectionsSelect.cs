@@ -139,15 +139,15 @@ namespace SlideSeqReader
 
         private void btnSelectCellType_Click(object sender, EventArgs e)
         {
-            using (SelectCellTypesForTwoSections cellTypesForTwoSections = new SelectCellTypesForTwoSections(this.dotsize, this.color_array, this.display_array))
+            using (SelectCellTypesForTwoSections dialog = new SelectCellTypesForTwoSections(this.dotsize, this.color_array, this.display_array))
             {
-                if (cellTypesForTwoSections.ShowDialog() != DialogResult.OK)
+                if (dialog.ShowDialog() != DialogResult.OK)
                     return;
                 // GenerateImage clears both crops and disables Run, so both sections must be marked
                 // again after any change here.
-                this.dotsize = cellTypesForTwoSections.dotsize;
-                this.color_array = cellTypesForTwoSections.color_array;
-                this.display_array = cellTypesForTwoSections.display_array;
+                this.dotsize = dialog.dotsize;
+                this.color_array = dialog.color_array;
+                this.display_array = dialog.display_array;
                 this.GenerateImage();
             }
         }
@@ -177,34 +177,34 @@ namespace SlideSeqReader
             if (this.filename == null)
                 return;
             string currentDirectory = System.IO.Directory.GetCurrentDirectory();
-            string str1 = currentDirectory + "\\results\\";
-            string str2 = currentDirectory + "\\R\\bin\\Rscript.exe";
-            string str3 = currentDirectory + "\\R\\library\\ssq\\";
+            string resultsFolder = currentDirectory + "\\results\\";
+            string rscriptPath = currentDirectory + "\\R\\bin\\Rscript.exe";
+            string scriptFolder = currentDirectory + "\\R\\library\\ssq\\";
             DateTime now = DateTime.Now;
             // The run folder name is the time to the second, so two runs started in the same
             // second share one folder.
-            string s = now.ToString("MMddyyyy-HHmmss", (IFormatProvider)CultureInfo.InvariantCulture);
-            string str4 = "";
+            string runId = now.ToString("MMddyyyy-HHmmss", (IFormatProvider)CultureInfo.InvariantCulture);
+            string cellTypes = "";
             // Each shown cell type becomes its own trailing argument, quoted and in dictionary order.
-            foreach (KeyValuePair<string, bool> displayArray in this.display_array)
+            foreach (KeyValuePair<string, bool> cellType in this.display_array)
             {
-                if (displayArray.Value)
-                    str4 = str4 + " \"" + displayArray.Key + "\"";
+                if (cellType.Value)
+                    cellTypes = cellTypes + " \"" + cellType.Key + "\"";
             }
             try
             {
-                string path = str1 + s;
+                string path = resultsFolder + runId;
                 if (!System.IO.Directory.Exists(path))
                     System.IO.Directory.CreateDirectory(path);
                 using (Process process = new Process())
                 {
                     ProcessStartInfo processStartInfo = new ProcessStartInfo();
-                    processStartInfo.FileName = str2;
+                    processStartInfo.FileName = rscriptPath;
                     processStartInfo.WorkingDirectory = currentDirectory;
                     // Argument order read by the script: script path, working folder, CSV path, run
                     // id, then x1 y1 x2 y2 for section 1 and then section 2, then the cell types.
-                    string str5 = "\"" + str3 + "point.twosection.interface.R\" \"" + currentDirectory + "\" \"" + this.filename + "\" " + s + " " + this.g1_x1.ToString() + " " + this.g1_y1.ToString() + " " + this.g1_x2.ToString() + " " + this.g1_y2.ToString() + " " + this.g2_x1.ToString() + " " + this.g2_y1.ToString() + " " + this.g2_x2.ToString() + " " + this.g2_y2.ToString() + str4;
-                    processStartInfo.Arguments = str5;
+                    string arguments = "\"" + scriptFolder + "point.twosection.interface.R\" \"" + currentDirectory + "\" \"" + this.filename + "\" " + runId + " " + this.g1_x1.ToString() + " " + this.g1_y1.ToString() + " " + this.g1_x2.ToString() + " " + this.g1_y2.ToString() + " " + this.g2_x1.ToString() + " " + this.g2_y1.ToString() + " " + this.g2_x2.ToString() + " " + this.g2_y2.ToString() + cellTypes;
+                    processStartInfo.Arguments = arguments;
                     process.StartInfo = processStartInfo;
                     process.Start();
                     // Blocks the UI thread until Rscript exits.
@@ -218,7 +218,7 @@ namespace SlideSeqReader
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
                         if (MessageBox.Show(text, caption, buttons) != DialogResult.OK)
                             return;
-                        new TwoSectionResults(this.group1image, this.group2image, s).Show();
+                        new TwoSectionResults(this.group1image, this.group2image, runId).Show();
                     }
                     else
                         MessageBox.Show("No result generated, please check your file and re-run the tool", "Job Failed!");
@@ -232,29 +232,29 @@ namespace SlideSeqReader
 
         private void ImageVisualize(string filename)
         {
-            int num = 0;
+            int maxCoordinate = 0;
             using (StreamReader streamReader = new StreamReader(filename))
             {
                 // The first line is a header. Columns 1 and 2 are x and y; fractions are truncated.
                 string str = streamReader.ReadLine();
-                string s1 = streamReader.ReadLine();
-                while (s1 != null)
+                string line = streamReader.ReadLine();
+                while (line != null)
                 {
-                    string[] strArray = s1.Split(new char[1] { ',' });
-                    int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
-                    int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
-                    if (int32_1 > num)
-                        num = int32_1;
-                    if (int32_2 > num)
-                        num = int32_2;
-                    s1 = streamReader.ReadLine();
+                    string[] fields = line.Split(new char[1] { ',' });
+                    int x = (int)float.Parse(fields[1], (IFormatProvider)CultureInfo.InvariantCulture);
+                    int y = (int)float.Parse(fields[2], (IFormatProvider)CultureInfo.InvariantCulture);
+                    if (x > maxCoordinate)
+                        maxCoordinate = x;
+                    if (y > maxCoordinate)
+                        maxCoordinate = y;
+                    line = streamReader.ReadLine();
                 }
                 streamReader.Close();
             }
             // The bitmap is square with its side at the larger of max x and max y plus 100, which
             // leaves room for dots drawn right and down of a point. For example, if the largest
             // value is 5230.7, the side is 5330.
-            this.imagesize = num + 100;
+            this.imagesize = maxCoordinate + 100;
             this.GenerateImage();
         }
 
@@ -266,27 +266,27 @@ namespace SlideSeqReader
             using (StreamReader streamReader = new StreamReader(this.filename))
             {
                 string s1 = streamReader.ReadLine();
-                string s2 = streamReader.ReadLine();
-                while (s2 != null)
+                string line = streamReader.ReadLine();
+                while (line != null)
                 {
-                    string[] strArray = s2.Split(new char[1] { ',' });
-                    int int32_1 = (int)float.Parse(strArray[1], (IFormatProvider)CultureInfo.InvariantCulture);
-                    int int32_2 = (int)float.Parse(strArray[2], (IFormatProvider)CultureInfo.InvariantCulture);
+                    string[] fields = line.Split(new char[1] { ',' });
+                    int x = (int)float.Parse(fields[1], (IFormatProvider)CultureInfo.InvariantCulture);
+                    int y = (int)float.Parse(fields[2], (IFormatProvider)CultureInfo.InvariantCulture);
                     // Column 3 is the cell type. It must be a key in both display_array and
                     // color_array, or the lookup throws.
-                    string key = strArray[3];
+                    string key = fields[3];
                     if (this.display_array[key])
                     {
                         // Each dot is a (dotsize+1) by (dotsize+1) square with its top-left corner at
                         // the point; dotsize 2 gives 3 by 3 pixels. SetPixel throws if the square
                         // passes the bitmap edge.
-                        for (int int32_3 = 0; int32_3 <= this.dotsize; ++int32_3)
+                        for (int dx = 0; dx <= this.dotsize; ++dx)
                         {
-                            for (int int32_4 = 0; int32_4 <= this.dotsize; ++int32_4)
-                                bitmap.SetPixel(int32_1 + int32_3, int32_2 + int32_4, this.color_array[key]);
+                            for (int dy = 0; dy <= this.dotsize; ++dy)
+                                bitmap.SetPixel(x + dx, y + dy, this.color_array[key]);
                         }
                     }
-                    s2 = streamReader.ReadLine();
+                    line = streamReader.ReadLine();
                 }
                 streamReader.Close();
             }
