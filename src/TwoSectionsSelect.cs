@@ -61,9 +61,6 @@ namespace SlideSeqReader
             // GenerateImage sets SelectionMode to Zoom, so a selection zooms the view and the
             // region saved is the part of the image now in view, in image pixels.
             RectangleF sourceImageRegion = this.ImgOriginal.GetSourceImageRegion();
-            RectangleF imageViewPort = this.ImgOriginal.GetImageViewPort();
-            RectangleF insideViewPort = this.ImgOriginal.GetInsideViewPort();
-            Rectangle selectedImage = this.ImgOriginal.GetSelectedImage();
             Bitmap bitmap = new Bitmap(Convert.ToInt32(sourceImageRegion.Width), Convert.ToInt32(sourceImageRegion.Height));
             using (Graphics graphics = Graphics.FromImage((Image)bitmap))
                 graphics.DrawImage(this.ImgOriginal.Image, 0.0f, 0.0f, sourceImageRegion, GraphicsUnit.Pixel);

@@ -80,9 +80,6 @@ namespace Cyotek.Windows.Forms
                 this.Zoom = (int)(100 * Math.Min((float)this.ClientSize.Width / this.image.Width, (float)this.ClientSize.Height / this.image.Height));
         }
 
-        /// <summary>The client area.</summary>
-        public Rectangle GetInsideViewPort() => this.ClientRectangle;
-
         /// <summary>Where the image is drawn in the control.</summary>
         public Rectangle GetImageViewPort() => this.image == null ? Rectangle.Empty : Rectangle.Intersect(this.ClientRectangle, new Rectangle(this.AutoScrollPosition, this.AutoScrollMinSize));
 
@@ -93,9 +90,6 @@ namespace Cyotek.Windows.Forms
             PointF corner = this.ToImage(view.Location);
             return new RectangleF(corner.X, corner.Y, view.Width / this.ZoomFactor, view.Height / this.ZoomFactor);
         }
-
-        /// <summary>The selected region, in image pixels.</summary>
-        public Rectangle GetSelectedImage() => Rectangle.Round(this.selection);
 
         private PointF ToImage(Point point) => new PointF((point.X - this.AutoScrollPosition.X) / this.ZoomFactor, (point.Y - this.AutoScrollPosition.Y) / this.ZoomFactor);
 
