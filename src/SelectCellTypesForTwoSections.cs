@@ -11,7 +11,7 @@ namespace SlideSeqReader
         public int dotsize;
         public Dictionary<string, Color> color_array;
         public Dictionary<string, bool> display_array;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private ListView lvCellTypes;
         private ColumnHeader colCellType;
         private ColumnHeader colColor;
@@ -30,9 +30,9 @@ namespace SlideSeqReader
             this.InitializeComponent();
             // The dialog works on copies, so Cancel leaves the caller's choice as it was.
             this.dotsize = _dotsize;
-            this.color_array = new Dictionary<string, Color>((IDictionary<string, Color>)_colorarray);
-            this.display_array = new Dictionary<string, bool>((IDictionary<string, bool>)_displayarray);
-            this.numDotSize.Value = (Decimal)_dotsize;
+            this.color_array = new Dictionary<string, Color>(_colorarray);
+            this.display_array = new Dictionary<string, bool>(_displayarray);
+            this.numDotSize.Value = _dotsize;
             foreach (KeyValuePair<string, Color> color in this.color_array)
             {
                 ListViewItem listViewItem = new ListViewItem(color.Key);

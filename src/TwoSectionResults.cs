@@ -8,7 +8,7 @@ namespace SlideSeqReader
 {
     public class TwoSectionResults : Form
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private TableLayoutPanel tableLayoutPanel1;
         private Label label1;
         private Label label2;
@@ -19,15 +19,15 @@ namespace SlideSeqReader
         public TwoSectionResults(Bitmap group1image, Bitmap group2image, string runId)
         {
             this.InitializeComponent();
-            this.ImgGroup1.Image = (Image)group1image;
-            this.ImgGroup2.Image = (Image)group2image;
+            this.ImgGroup1.Image = group1image;
+            this.ImgGroup2.Image = group2image;
             // summary.csv is where StartAnalysis told the script to write it: a header, then one
             // row per section.
             string[] lines = File.ReadAllLines(System.IO.Directory.GetCurrentDirectory() + "\\results\\" + runId + "\\summary.csv");
             foreach (string column in lines[0].Split(','))
                 this.dgvSummary.Columns.Add(column, column.Trim('"'));
             for (int i = 1; i < lines.Length; ++i)
-                this.dgvSummary.Rows.Add((object[])Array.ConvertAll(lines[i].Split(','), value => value.Trim('"')));
+                this.dgvSummary.Rows.Add(Array.ConvertAll(lines[i].Split(','), value => value.Trim('"')));
         }
 
         private void TwoSectionResults_Shown(object sender, EventArgs e)

@@ -12,8 +12,8 @@ namespace SlideSeqReader
 {
     public class TwoSectionsSelect : Form
     {
-        private Dictionary<string, Color> color_array = (Dictionary<string, Color>)null;
-        private Dictionary<string, bool> display_array = (Dictionary<string, bool>)null;
+        private Dictionary<string, Color> color_array = null;
+        private Dictionary<string, bool> display_array = null;
         private int dotsize;
         private string filename;
         private int imagesize;
@@ -29,7 +29,7 @@ namespace SlideSeqReader
         private int g2_y2;
         private Bitmap group1image;
         private Bitmap group2image;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Ribbon ribbon1;
         private RibbonTab ribbonTab1;
         private RibbonPanel ribbonPanel1;
@@ -62,7 +62,7 @@ namespace SlideSeqReader
             // region saved is the part of the image now in view, in image pixels.
             RectangleF sourceImageRegion = this.ImgOriginal.GetSourceImageRegion();
             Bitmap bitmap = new Bitmap(Convert.ToInt32(sourceImageRegion.Width), Convert.ToInt32(sourceImageRegion.Height));
-            using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
                 graphics.DrawImage(this.ImgOriginal.Image, 0.0f, 0.0f, sourceImageRegion, GraphicsUnit.Pixel);
             // Both crop boxes and the saved images share this one bitmap; the coordinates below
             // are what StartAnalysis passes to the script.
@@ -72,7 +72,7 @@ namespace SlideSeqReader
                 this.g1_y1 = (int)sourceImageRegion.Y;
                 this.g1_x2 = (int)(sourceImageRegion.X + sourceImageRegion.Width);
                 this.g1_y2 = (int)(sourceImageRegion.Y + sourceImageRegion.Height);
-                this.ImgGroup1.Image = (Image)bitmap;
+                this.ImgGroup1.Image = bitmap;
                 this.ImgGroup1.ZoomToFit();
                 this.group1image = bitmap;
             }
@@ -82,7 +82,7 @@ namespace SlideSeqReader
                 this.g2_y1 = (int)sourceImageRegion.Y;
                 this.g2_x2 = (int)(sourceImageRegion.X + sourceImageRegion.Width);
                 this.g2_y2 = (int)(sourceImageRegion.Y + sourceImageRegion.Height);
-                this.ImgGroup2.Image = (Image)bitmap;
+                this.ImgGroup2.Image = bitmap;
                 this.ImgGroup2.ZoomToFit();
                 this.group2image = bitmap;
             }
@@ -106,14 +106,14 @@ namespace SlideSeqReader
             // other off.
             if (this.IsGroupOne)
             {
-                this.btnSelectGroup1.Image = (Image)Resources.crop_unchecked_32;
+                this.btnSelectGroup1.Image = Resources.crop_unchecked_32;
                 this.IsGroupOne = false;
             }
             else
             {
-                this.btnSelectGroup1.Image = (Image)Resources.crop_checked_32;
+                this.btnSelectGroup1.Image = Resources.crop_checked_32;
                 this.IsGroupOne = true;
-                this.btnSelectGroup2.Image = (Image)Resources.crop_unchecked_32;
+                this.btnSelectGroup2.Image = Resources.crop_unchecked_32;
                 this.IsGroupTwo = false;
             }
         }
@@ -122,14 +122,14 @@ namespace SlideSeqReader
         {
             if (this.IsGroupTwo)
             {
-                this.btnSelectGroup2.Image = (Image)Resources.crop_unchecked_32;
+                this.btnSelectGroup2.Image = Resources.crop_unchecked_32;
                 this.IsGroupTwo = false;
             }
             else
             {
-                this.btnSelectGroup2.Image = (Image)Resources.crop_checked_32;
+                this.btnSelectGroup2.Image = Resources.crop_checked_32;
                 this.IsGroupTwo = true;
-                this.btnSelectGroup1.Image = (Image)Resources.crop_unchecked_32;
+                this.btnSelectGroup1.Image = Resources.crop_unchecked_32;
                 this.IsGroupOne = false;
             }
         }
@@ -177,10 +177,9 @@ namespace SlideSeqReader
             string resultsFolder = currentDirectory + "\\results\\";
             string rscriptPath = currentDirectory + "\\R\\bin\\Rscript.exe";
             string scriptFolder = currentDirectory + "\\R\\library\\ssq\\";
-            DateTime now = DateTime.Now;
             // The run folder name is the time to the second, so two runs started in the same
             // second share one folder.
-            string runId = now.ToString("MMddyyyy-HHmmss", (IFormatProvider)CultureInfo.InvariantCulture);
+            string runId = DateTime.Now.ToString("MMddyyyy-HHmmss", CultureInfo.InvariantCulture);
             string cellTypes = "";
             // Each shown cell type becomes its own trailing argument, quoted and in dictionary order.
             foreach (KeyValuePair<string, bool> cellType in this.display_array)
@@ -200,8 +199,7 @@ namespace SlideSeqReader
                     processStartInfo.WorkingDirectory = currentDirectory;
                     // Argument order read by the script: script path, working folder, CSV path, run
                     // id, then x1 y1 x2 y2 for section 1 and then section 2, then the cell types.
-                    string arguments = "\"" + scriptFolder + "point.twosection.interface.R\" \"" + currentDirectory + "\" \"" + this.filename + "\" " + runId + " " + this.g1_x1.ToString() + " " + this.g1_y1.ToString() + " " + this.g1_x2.ToString() + " " + this.g1_y2.ToString() + " " + this.g2_x1.ToString() + " " + this.g2_y1.ToString() + " " + this.g2_x2.ToString() + " " + this.g2_y2.ToString() + cellTypes;
-                    processStartInfo.Arguments = arguments;
+                    processStartInfo.Arguments = "\"" + scriptFolder + "point.twosection.interface.R\" \"" + currentDirectory + "\" \"" + this.filename + "\" " + runId + " " + this.g1_x1.ToString() + " " + this.g1_y1.ToString() + " " + this.g1_x2.ToString() + " " + this.g1_y2.ToString() + " " + this.g2_x1.ToString() + " " + this.g2_y1.ToString() + " " + this.g2_x2.ToString() + " " + this.g2_y2.ToString() + cellTypes;
                     process.StartInfo = processStartInfo;
                     process.Start();
                     // Blocks the UI thread until Rscript exits.
@@ -210,10 +208,7 @@ namespace SlideSeqReader
                     // folder.
                     if (System.IO.Directory.GetFiles(path, "*.csv").Length != 0)
                     {
-                        string text = "Now you may view the results";
-                        string caption = "Success: your job has completed";
-                        MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        if (MessageBox.Show(text, caption, buttons) != DialogResult.OK)
+                        if (MessageBox.Show("Now you may view the results", "Success: your job has completed", MessageBoxButtons.OK) != DialogResult.OK)
                             return;
                         new TwoSectionResults(this.group1image, this.group2image, runId).Show();
                     }
@@ -233,13 +228,13 @@ namespace SlideSeqReader
             using (StreamReader streamReader = new StreamReader(filename))
             {
                 // The first line is a header. Columns 1 and 2 are x and y; fractions are truncated.
-                string str = streamReader.ReadLine();
+                streamReader.ReadLine();
                 string line = streamReader.ReadLine();
                 while (line != null)
                 {
-                    string[] fields = line.Split(new char[1] { ',' });
-                    int x = (int)float.Parse(fields[1], (IFormatProvider)CultureInfo.InvariantCulture);
-                    int y = (int)float.Parse(fields[2], (IFormatProvider)CultureInfo.InvariantCulture);
+                    string[] fields = line.Split(',');
+                    int x = (int)float.Parse(fields[1], CultureInfo.InvariantCulture);
+                    int y = (int)float.Parse(fields[2], CultureInfo.InvariantCulture);
                     if (x > maxCoordinate)
                         maxCoordinate = x;
                     if (y > maxCoordinate)
@@ -258,17 +253,17 @@ namespace SlideSeqReader
         private void GenerateImage()
         {
             this.ImgOriginal.Image?.Dispose();
-            this.ImgOriginal.Image = (Image)null;
+            this.ImgOriginal.Image = null;
             Bitmap bitmap = new Bitmap(this.imagesize, this.imagesize);
             using (StreamReader streamReader = new StreamReader(this.filename))
             {
-                string s1 = streamReader.ReadLine();
+                streamReader.ReadLine();
                 string line = streamReader.ReadLine();
                 while (line != null)
                 {
-                    string[] fields = line.Split(new char[1] { ',' });
-                    int x = (int)float.Parse(fields[1], (IFormatProvider)CultureInfo.InvariantCulture);
-                    int y = (int)float.Parse(fields[2], (IFormatProvider)CultureInfo.InvariantCulture);
+                    string[] fields = line.Split(',');
+                    int x = (int)float.Parse(fields[1], CultureInfo.InvariantCulture);
+                    int y = (int)float.Parse(fields[2], CultureInfo.InvariantCulture);
                     // Column 3 is the cell type. It must be a key in both display_array and
                     // color_array, or the lookup throws.
                     string key = fields[3];
@@ -287,7 +282,7 @@ namespace SlideSeqReader
                 }
                 streamReader.Close();
             }
-            this.ImgOriginal.Image = (Image)bitmap;
+            this.ImgOriginal.Image = bitmap;
             // Switches from the Rectangle mode set in InitializeComponent to Zoom, which
             // ImgOriginal_Selected relies on.
             this.ImgOriginal.SelectionMode = Cyotek.Windows.Forms.ImageBoxSelectionMode.Zoom;
@@ -296,9 +291,9 @@ namespace SlideSeqReader
             this.btnSelectCellType.Enabled = true;
             this.btnSelectGroup1.Enabled = true;
             this.btnSelectGroup2.Enabled = true;
-            this.ImgGroup1.Image = (Image)null;
+            this.ImgGroup1.Image = null;
             this.ImgGroup1.Refresh();
-            this.ImgGroup2.Image = (Image)null;
+            this.ImgGroup2.Image = null;
             this.ImgGroup2.Refresh();
             this.btnRun.Enabled = false;
             this.btnBigRun.Enabled = false;
